@@ -1,0 +1,4 @@
+public class Friend
+{
+    public int level;
+}
