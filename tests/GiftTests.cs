@@ -2,13 +2,17 @@ using Xunit;
 
 public class GiftTests
 {
+    static object[] Fields(Gift gift)
+    {
+        return new object[] { gift.giftCode, gift.name, gift.multiplier, gift.adder, gift.FBID };
+    }
+
     [Fact]
     public void CopyTakesTemplateValuesAndNewSender()
     {
         Gift template = new Gift("a", "Rose", 2) { giftCode = 5, multiplier = 1.5f };
         Gift copy = new Gift("b", template);
-        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "b" },
-            new object[] { copy.giftCode, copy.name, copy.multiplier, copy.adder, copy.FBID });
+        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "b" }, Fields(copy));
         Assert.Equal("a", template.FBID);
     }
 
@@ -30,16 +34,14 @@ public class GiftTests
         data.AddField("mul", 1.5f);
         data.AddField("add", 2);
         Gift gift = new Gift(data);
-        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "a" },
-            new object[] { gift.giftCode, gift.name, gift.multiplier, gift.adder, gift.FBID });
+        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "a" }, Fields(gift));
     }
 
     [Fact]
     public void MissingJsonFieldsKeepDefaultsAndAddReadsZero()
     {
         Gift gift = new Gift(new JSONObject());
-        Assert.Equal(new object[] { 0, null, 0f, 0, string.Empty },
-            new object[] { gift.giftCode, gift.name, gift.multiplier, gift.adder, gift.FBID });
+        Assert.Equal(new object[] { 0, null, 0f, 0, string.Empty }, Fields(gift));
     }
 
     [Fact]
@@ -54,8 +56,7 @@ public class GiftTests
     {
         Gift gift = new Gift("a", "Rose", 2) { giftCode = 5, multiplier = 1.5f };
         Gift back = new Gift(gift.serialize());
-        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "a" },
-            new object[] { back.giftCode, back.name, back.multiplier, back.adder, back.FBID });
+        Assert.Equal(new object[] { 5, "Rose", 1.5f, 2, "a" }, Fields(back));
     }
 
     [Fact]
